@@ -449,6 +449,7 @@ namespace SharpPicLumen
             // 
             // gvPrompts
             // 
+            gvPrompts.AllowUserToAddRows = false;
             gvPrompts.AllowUserToOrderColumns = true;
             gvPrompts.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             gvPrompts.Columns.AddRange(new DataGridViewColumn[] { colGerados, colAGerar, colPrompt });
