@@ -882,7 +882,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                     promptList.Clear();
 
                 }
-                else if (answer == cUtils.eButtons.Cancel)
+                else if (answer == cUtils.eButtons.Three || answer == cUtils.eButtons.Cancel)
                 {
                     return;
                 }
