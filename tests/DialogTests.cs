@@ -38,7 +38,7 @@ namespace SharpPicLumen.Tests
             Assert.Equal("Atenção\nNÃO : a\\b {c} ç\n", box.Text);
             box.Select(box.Text.IndexOf("NÃO"), 3);
             Assert.True(box.SelectionFont.Bold);
-            Assert.Equal(System.Drawing.Color.Red.ToArgb(), box.SelectionColor.ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), box.SelectionColor.ToArgb());
             box.Select(box.Text.IndexOf(':'), 1);
             Assert.False(box.SelectionFont.Bold);
         }
