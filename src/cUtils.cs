@@ -26,8 +26,8 @@ namespace SharpPicLumen
         {
             using (frmMsgBox msgBox = new frmMsgBox())
             {
-                // Set up once the window exists: Mono's RichTextBox can fail to lay out RTF that it
-                // was given before its handle was created, and the dialog then never opens.
+                // Set up once the window exists: Mono's RichTextBox can throw while laying out RTF
+                // that it was given before its window was created, which closed the program.
                 msgBox.Load += (sender, e) => msgBox.SetUp(msg, title, Button3, Button2, Button1);
                 msgBox.ShowDialog();
                 return msgBox.Response;
