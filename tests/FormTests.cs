@@ -60,8 +60,7 @@ namespace SharpPicLumen.Tests
         protected static DataGridView Grid(frmMain form) => Find<DataGridView>(form, "gvPrompts");
 
         protected static string[] GridPrompts(frmMain form)
-            => Grid(form).Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow)
-                .Select(row => (string)row.Cells["colPrompt"].Value).ToArray();
+            => Grid(form).Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["colPrompt"].Value).ToArray();
 
         protected static void Click(frmMain form, string button) => Find<Button>(form, button).PerformClick();
 
@@ -83,7 +82,7 @@ namespace SharpPicLumen.Tests
             timer.Tick += (sender, e) =>
             {
                 frmMsgBox? box = Application.OpenForms.Cast<Form>().ToList().OfType<frmMsgBox>().FirstOrDefault();
-                if (box == null || !box.Visible || box.IsDisposed)
+                if (box == null || !box.Visible)
                 {
                     return;
                 }

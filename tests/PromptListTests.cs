@@ -13,7 +13,7 @@ namespace SharpPicLumen.Tests
             FillGrid(form, "primeiro\n\n   \nsegundo\n");
 
             Assert.Equal(["primeiro", "segundo"], GridPrompts(form));
-            Assert.All(Grid(form).Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow),
+            Assert.All(Grid(form).Rows.Cast<DataGridViewRow>(),
                 row => Assert.Equal(3, row.Cells["colAGerar"].Value));
             Assert.Equal(1, Find<TabControl>(form, "tcPrompts").SelectedIndex);
             Assert.Equal("", Find<RichTextBox>(form, "txtPrompts").Text);
