@@ -300,7 +300,7 @@ namespace SharpPicLumen
             // 
             // udNumberOfLoops
             // 
-            udNumberOfLoops.AutoSize = true;
+            udNumberOfLoops.AutoSize = false;
             udNumberOfLoops.Location = new Point(148, 67);
             udNumberOfLoops.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             udNumberOfLoops.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
@@ -554,7 +554,7 @@ namespace SharpPicLumen
             // lblOptions
             // 
             lblOptions.AutoSize = true;
-            lblOptions.Dock = DockStyle.Fill;
+            lblOptions.Anchor = AnchorStyles.Right;
             lblOptions.Location = new Point(3, 0);
             lblOptions.Name = "lblOptions";
             lblOptions.Size = new Size(388, 20);

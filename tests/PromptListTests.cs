@@ -116,7 +116,9 @@ namespace SharpPicLumen.Tests
         {
             using (frmMain form = NewMainForm())
             {
-                Find<NumericUpDown>(form, "udNumberOfLoops").Value = 7;
+                NumericUpDown repetitions = Find<NumericUpDown>(form, "udNumberOfLoops");
+                Assert.True(repetitions.Height >= repetitions.PreferredHeight, "the repetitions box is too thin to use");
+                repetitions.Value = 7;
                 Find<ComboBox>(form, "cbFileType").SelectedIndex = 2;
                 Find<TextBox>(form, "txtFileName").Text = "foto";
             }
@@ -133,9 +135,15 @@ namespace SharpPicLumen.Tests
             using frmMain form = NewMainForm();
             LinkLabel options = Find<LinkLabel>(form, "lblOptions");
             SplitContainer panels = Find<SplitContainer>(form, "scCollapse");
-            // Mono's LinkLabel.PerformClick does nothing, so the click is raised as a mouse click would.
-            MethodInfo onLinkClicked = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)!;
-            void ClickOptions() => onLinkClicked.Invoke(options, [new LinkLabelLinkClickedEventArgs(options.Links[0])]);
+            // A user's click reaches the label as a mouse-down and a mouse-up in its middle.
+            MethodInfo onMouseDown = typeof(LinkLabel).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)!;
+            MethodInfo onMouseUp = typeof(LinkLabel).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)!;
+            void ClickOptions()
+            {
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, options.Width / 2, options.Height / 2, 0);
+                onMouseDown.Invoke(options, [click]);
+                onMouseUp.Invoke(options, [click]);
+            }
 
             ClickOptions();
             Assert.True(panels.Panel1Collapsed);
