@@ -507,6 +507,13 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                             UpdateCounter(LoopsMade, NrOfPrompts);
                         }
                     }
+                    else
+                    {
+                        // Sequential: every prompt has had all its sends.
+                        btnStop_Click(null, null);
+                        myDebug("All prompts processed", eDebugtype.INFO);
+                        return;
+                    }
 
                 }
 
@@ -530,12 +537,12 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                     }
                 }
 
-                // In sequential mode the index only moves once NrGenerated has reached
-                // NrTobeGenerated, and this check runs before the increment below. The LoopsMade
-                // stop above applies only to cyclic mode.
+                // In sequential mode the index moves on with the send that brings NrGenerated up
+                // to NrTobeGenerated; the increment comes below, hence the + 1. The LoopsMade stop
+                // above applies only to cyclic mode; sequential mode stops at the wrap.
                 if (LoopMode == LOOPMODE_SEQUENTIAL)
                 {
-                    if (currentPrompt.NrGenerated >= currentPrompt.NrTobeGenerated)
+                    if (currentPrompt.NrGenerated + 1 >= currentPrompt.NrTobeGenerated)
                     {
                         currentPromptIndex++;
                     }

@@ -90,6 +90,28 @@ namespace SharpPicLumen.Tests
             Assert.Equal(6, Sends(form));
         }
 
+        [Fact]
+        public void SequentialModeSendsEachPromptItsCountThenStops()
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\SharpPicLumen"))
+            {
+                key.SetValue("LoopMode", 1);   // sequential, read at start-up
+                key.SetValue("NrOfPrompts", 2);
+            }
+            using frmMain form = NewMainForm();
+            FillGrid(form, "a\nb");
+            Click(form, "btnStartPause");
+
+            for (int i = 0; i < 5; i++)
+            {
+                PostFromPage(form, "{\"type\":\"status\",\"url\":\"Generated\"}");
+            }
+
+            Assert.Equal(["a", "a", "b", "b"], Regex.Matches(Log(form), "Sending prompt: (\\w)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Contains("All prompts processed", Log(form));
+            Assert.Equal("Start", Find<Button>(form, "btnStartPause").Text);
+        }
+
         [Theory]
         [InlineData(0, ".webp", SKEncodedImageFormat.Webp)]
         [InlineData(1, ".jpg", SKEncodedImageFormat.Jpeg)]
