@@ -600,6 +600,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                 case eDebugtype.ERROR:
                     rtfType = "ERROR";
                     htmlType = "#FF0000";
+                    foreColor = Color.Red;
                     break;
                 default:
                     rtfType = "INFO";
