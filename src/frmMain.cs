@@ -114,13 +114,18 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                         }
                         else
                         {
-                            Registry.CurrentUser.OpenSubKey(CompanyName, true).SetValue(valueName, DefaultValue);
+                            using (RegistryKey writableKey = Registry.CurrentUser.OpenSubKey(CompanyName, true))
+                            {
+                                writableKey.SetValue(valueName, DefaultValue);
+                            }
                         }
                     }
                     else
                     {
-                        Registry.CurrentUser.CreateSubKey(CompanyName);
-                        Registry.CurrentUser.OpenSubKey(CompanyName, true).SetValue(valueName, DefaultValue);
+                        using (RegistryKey newKey = Registry.CurrentUser.CreateSubKey(CompanyName))
+                        {
+                            newKey.SetValue(valueName, DefaultValue);
+                        }
                     }
                 }
             }
@@ -155,13 +160,18 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                         }
                         else
                         {
-                            Registry.CurrentUser.OpenSubKey(CompanyName, true).SetValue(valueName, DefaultValue);
+                            using (RegistryKey writableKey = Registry.CurrentUser.OpenSubKey(CompanyName, true))
+                            {
+                                writableKey.SetValue(valueName, DefaultValue);
+                            }
                         }
                     }
                     else
                     {
-                        Registry.CurrentUser.CreateSubKey(CompanyName);
-                        Registry.CurrentUser.OpenSubKey(CompanyName, true).SetValue(valueName, DefaultValue);
+                        using (RegistryKey newKey = Registry.CurrentUser.CreateSubKey(CompanyName))
+                        {
+                            newKey.SetValue(valueName, DefaultValue);
+                        }
                     }
                 }
             }
@@ -191,8 +201,10 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                     }
                     else
                     {
-                        Registry.CurrentUser.CreateSubKey(CompanyName);
-                        Registry.CurrentUser.OpenSubKey(CompanyName, true).SetValue(valueName, value);
+                        using (RegistryKey newKey = Registry.CurrentUser.CreateSubKey(CompanyName))
+                        {
+                            newKey.SetValue(valueName, value);
+                        }
                     }
                 }
             }
@@ -226,8 +238,10 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                     }
                     else
                     {
-                        Registry.CurrentUser.CreateSubKey(CompanyName);
-                        Registry.CurrentUser.OpenSubKey(CompanyName, true).SetValue(valueName, value);
+                        using (RegistryKey newKey = Registry.CurrentUser.CreateSubKey(CompanyName))
+                        {
+                            newKey.SetValue(valueName, value);
+                        }
                     }
                 }
             }
