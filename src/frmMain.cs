@@ -1,13 +1,10 @@
 using Microsoft.Win32;
-using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 using SkiaSharp;
 using System.ComponentModel;
 using System.Net;
 using System.Text.Json;
-using SharpPicLumen;
 using System.Diagnostics;
-using Microsoft.Win32.SafeHandles;
 
 namespace SharpPicLumen
 {
