@@ -18,7 +18,7 @@ namespace SharpPicLumen
         /// </summary>
         private const int REINITIALIZATION_COOLDOWN = 5000; // 5 seconds cooldown
 
-        int NrOfPrompts = 1;
+        int NrOfLoops = 1;
         const int LOOPMODE_CYCLIC = 0;
         const int LOOPMODE_SEQUENTIAL = 1;
         int LoopMode = LOOPMODE_CYCLIC;
@@ -51,10 +51,11 @@ namespace SharpPicLumen
                 Directory.CreateDirectory(defaultPath);
             }
             txtDownloadPath.Text = defaultPath;
-            // NrOfPrompts holds the repeat count shown in udNumberOfLoops (1–1000), not the number
-            // of prompts. A stored value outside that range makes the Value assignment throw.
-            NrOfPrompts = getValueFromRegistry("NrOfPrompts", NrOfPrompts);
-            udNumberOfLoops.Value = NrOfPrompts;
+            // NrOfLoops holds the repeat count shown in udNumberOfLoops (1–1000); the registry
+            // keeps it as NrOfPrompts. A stored value outside that range makes the Value
+            // assignment throw.
+            NrOfLoops = getValueFromRegistry("NrOfPrompts", NrOfLoops);
+            udNumberOfLoops.Value = NrOfLoops;
             // LoopMode and FileType are used directly as combo indices, so stored values must be
             // 0–1 and 0–2. Assigning them raises the change handlers, which write the same values
             // back.
@@ -492,7 +493,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                     myDebug("Nenhum prompt encontrado.", eDebugtype.ERROR);
                     return;
                 }
-                // Cyclic wrap: with 3 prompts and NrOfPrompts = 2 the sends go to indices 0,1,2,
+                // Cyclic wrap: with 3 prompts and NrOfLoops = 2 the sends go to indices 0,1,2,
                 // then LoopsMade becomes 2 and 0,1,2 run again. The next wrap finds LoopsMade >= 2
                 // and stops, so there are 6 sends in all.
                 if (currentPromptIndex >= promptList.Count)
@@ -502,7 +503,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                     // check if LOOPMODE_CYCLIC 
                     if (LoopMode == LOOPMODE_CYCLIC)
                     {
-                        if (LoopsMade >= NrOfPrompts)
+                        if (LoopsMade >= NrOfLoops)
                         {
                             // btnStop_Click also resets the index, LoopsMade and every
                             // NrGenerated. It is called here with null sender and args, which it
@@ -515,7 +516,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                         else
                         {
                             LoopsMade++;
-                            UpdateCounter(LoopsMade, NrOfPrompts);
+                            UpdateCounter(LoopsMade, NrOfLoops);
                         }
                     }
                     else
@@ -671,7 +672,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
 
                 // Resuming after Pause comes here with currentPromptIndex and LoopsMade untouched,
                 // so the run carries on from where it was.
-                UpdateCounter(LoopsMade, NrOfPrompts);
+                UpdateCounter(LoopsMade, NrOfLoops);
                 btnStartPause.Text = "Pause";
                 status = eStatus.Generating;
 
@@ -863,7 +864,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
 
         private void udNumberOfLoops_ValueChanged(object sender, EventArgs e)
         {
-            NrOfPrompts = (int)udNumberOfLoops.Value;
+            NrOfLoops = (int)udNumberOfLoops.Value;
             setValueToRegistry("NrOfPrompts", (int)udNumberOfLoops.Value);
         }
 
@@ -913,7 +914,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                 {
                     // NrTobeGenerated is copied from the current repeat count. Rows already in the
                     // list keep the count they were added with.
-                    promptList.Add(new PromptList { Prompt = lines[i], NrTobeGenerated = NrOfPrompts, NrGenerated = 0 });
+                    promptList.Add(new PromptList { Prompt = lines[i], NrTobeGenerated = NrOfLoops, NrGenerated = 0 });
                 }
             }
             tcPrompts.SelectedIndex = 1;
@@ -940,7 +941,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
             {
                 gvPrompts.Rows[i].DefaultCellStyle.BackColor = Color.White;
             }
-            UpdateCounter(0, NrOfPrompts);
+            UpdateCounter(0, NrOfLoops);
             myDebug("Generation process stopped", eDebugtype.WARNING);
 
             // Prompt List NrGenerated reset to 0
@@ -959,9 +960,9 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
         /// <summary>
         /// The parameters shadow the fields of the same name; callers pass the values to show.
         /// </summary>
-        private void UpdateCounter(int LoopsMade, int NrOfPrompts)
+        private void UpdateCounter(int LoopsMade, int NrOfLoops)
         {
-            stsCounter.Text = $"Loop {LoopsMade} de {NrOfPrompts}";
+            stsCounter.Text = $"Loop {LoopsMade} de {NrOfLoops}";
         }
 
         private void cbFileType_SelectedIndexChanged(object sender, EventArgs e)
