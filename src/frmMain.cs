@@ -324,7 +324,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
             {
                 // The snippet reports which page elements and injected functions exist; its result
                 // comes back as JSON text.
-                var result = @"
+                var checkScript = @"
                 (async () => {
                     try {
                         return {
@@ -338,7 +338,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                     }
                 })()";
 
-                var checkResult = await webView.CoreWebView2.ExecuteScriptAsync(result);
+                var checkResult = await webView.CoreWebView2.ExecuteScriptAsync(checkScript);
                 var resultDict = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(checkResult);
 
                 if (resultDict.ContainsKey("error"))
@@ -402,8 +402,8 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
         private async Task StartMonitoringNewImages()
         {
             // First inject the image monitoring script
-            string scriptToMonitorimageGeneration = FileEncryption.DecryptFile(@"Scripts\piclumen.js.enc", FileEncryption.Password);
-            await webView.CoreWebView2.ExecuteScriptAsync(scriptToMonitorimageGeneration);
+            string scriptToMonitorImageGeneration = FileEncryption.DecryptFile(@"Scripts\piclumen.js.enc", FileEncryption.Password);
+            await webView.CoreWebView2.ExecuteScriptAsync(scriptToMonitorImageGeneration);
 
             myDebug("Image monitoring initialized", eDebugtype.INFO);
 
@@ -589,39 +589,39 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
         }
 
         /// <summary>
-        /// Appends a coloured line to txtLog and mirrors the message in the status bar. htmlType
+        /// Appends a coloured line to txtLog and mirrors the message in the status bar. htmlColor
         /// colours the log tag; foreColor only affects the status text.
         /// </summary>
         private void myDebug(string message, eDebugtype type = eDebugtype.INFO)
         {
-            string rtfType = "";
-            string htmlType = "";
+            string typeName = "";
+            string htmlColor = "";
             Color foreColor = Color.Black;
             switch (type)
             {
                 case eDebugtype.INFO:
-                    rtfType = "INFO";
-                    htmlType = "#0000FF";
+                    typeName = "INFO";
+                    htmlColor = "#0000FF";
                     foreColor = Color.Blue;
                     break;
                 case eDebugtype.WARNING:
-                    rtfType = "WARNING";
-                    htmlType = "#FFA500";
+                    typeName = "WARNING";
+                    htmlColor = "#FFA500";
                     foreColor = Color.Orange;
                     break;
                 case eDebugtype.ERROR:
-                    rtfType = "ERROR";
-                    htmlType = "#FF0000";
+                    typeName = "ERROR";
+                    htmlColor = "#FF0000";
                     foreColor = Color.Red;
                     break;
                 default:
-                    rtfType = "INFO";
-                    htmlType = "#0000FF";
+                    typeName = "INFO";
+                    htmlColor = "#0000FF";
                     foreColor = Color.Red;
                     break;
             }
 
-            string str = $"<b><color={htmlType}>{rtfType}</color></b> : {message}<br/>";
+            string str = $"<b><color={htmlColor}>{typeName}</color></b> : {message}<br/>";
             // The caret moves to the end first so SelectedRtf appends instead of replacing
             // whatever the user selected.
             txtLog.SelectionStart = txtLog.TextLength;
@@ -791,9 +791,9 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
                                     {
                                         // The name was just checked not to exist, so OpenWrite
                                         // creates a new file here.
-                                        using (FileStream stream2 = File.OpenWrite(fullfilename))
+                                        using (FileStream fileStream = File.OpenWrite(fullfilename))
                                         {
-                                            data.SaveTo(stream2);
+                                            data.SaveTo(fileStream);
                                         }
                                     }
                                 }
@@ -1062,9 +1062,9 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
             // Opens only on a right click while a debugger is attached.
             if (e.Button == MouseButtons.Right && Debugger.IsAttached)
             {
-                frmEncrypt frmteste = new frmEncrypt();
-                frmteste.StartPosition = FormStartPosition.CenterParent;
-                frmteste.ShowDialog();
+                frmEncrypt encryptForm = new frmEncrypt();
+                encryptForm.StartPosition = FormStartPosition.CenterParent;
+                encryptForm.ShowDialog();
             }
         }
 
