@@ -865,7 +865,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
         private void udNumberOfLoops_ValueChanged(object sender, EventArgs e)
         {
             NrOfLoops = (int)udNumberOfLoops.Value;
-            setValueToRegistry("NrOfPrompts", (int)udNumberOfLoops.Value);
+            setValueToRegistry("NrOfPrompts", NrOfLoops);
         }
 
         private void cbLoopMode_SelectedIndexChanged(object sender, EventArgs e)
@@ -1020,7 +1020,7 @@ Executa uma prompt completamente (x vezes) antes de passar para a próxima, repe
 
         private void apagarPromptToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // get promp
+            // get prompt
             string prompt = gvPrompts.SelectedRows[0].Cells["colPrompt"].Value.ToString();
             int position = gvPrompts.SelectedRows[0].Index;
             switch (cUtils.MyShowMessage("<h1><center>Deseja apagar o prompt seleccionado ?</center></h1> <br/> Prompt : <i>" + prompt + "</i>", "Atenção !!!", "Não", "Sim", ""))
